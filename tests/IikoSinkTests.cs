@@ -30,6 +30,8 @@ public class IikoSinkTests
     {
         var output = HostLog(l => l.Error(new InvalidOperationException("Printer offline"), "Not printed"));
         Assert.StartsWith("ERROR Not printed System.InvalidOperationException: Printer offline", output);
+        var fatal = HostLog(l => l.Fatal(new InvalidOperationException("Till crashed"), "Shift not closed"));
+        Assert.StartsWith("ERROR Shift not closed System.InvalidOperationException: Till crashed", fatal);
     }
 
     [Fact]
@@ -46,8 +48,7 @@ public class IikoSinkTests
             l.Verbose("V");
             l.Debug("D");
             l.Warning("W");
-            l.Fatal("F");
         });
-        Assert.Equal("WARN V\nWARN D\nWARN W\nWARN F\n", output);
+        Assert.Equal("WARN V\nWARN D\nWARN W\n", output);
     }
 }

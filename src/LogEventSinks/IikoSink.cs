@@ -21,15 +21,15 @@ public class IikoSink : ILogEventSink
     {
         var message = logEvent.RenderMessage(_formatProvider);
             
-        // Error with an exception is checked first so the exception is passed along rather than
-        // dropped.
-        if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+        // Error or Fatal with an exception is checked first so the exception is passed along rather
+        // than dropped.
+        if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
         {
             PluginContext.Log.Error(message, logEvent.Exception);
             return;
         }
             
-        if (logEvent.Level == LogEventLevel.Error)
+        if (logEvent.Level >= LogEventLevel.Error)
         {
             PluginContext.Log.Error(message);
             return;
@@ -41,7 +41,7 @@ public class IikoSink : ILogEventSink
             return;
         }
             
-        // Every level other than Error and Information, including Debug, Verbose and Fatal, lands
+        // Every level other than Error, Fatal and Information, including Debug and Verbose, lands
         // here as a warning.
         PluginContext.Log.Warn(message);
     }
